@@ -49,9 +49,9 @@ namespace Mobile_Tower_Cell_ID_Info
 			// name containing it is not wrapped.
 			if (commandTextOrTableName.IndexOf("SELECT", StringComparison.OrdinalIgnoreCase) == -1)
 			{
-				// Wraps a table name in brackets, doubling any ']' so the name stays one
+				// Wraps a table name in double quotes, doubling any '"' so the name stays one
 				// identifier.
-				commandTextOrTableName = "SELECT * FROM [" + commandTextOrTableName.Replace("]", "]]") + "]";
+				commandTextOrTableName = "SELECT * FROM \"" + commandTextOrTableName.Replace("\"", "\"\"") + "\"";
 			}
 
 			// Any SQL or read error is swallowed and reported only as false with a null table.
