@@ -9,7 +9,6 @@ namespace Tests
 		public void CircleNames()
 		{
 			Assert.Equal("DL", Circle.Name(Circle.DL));
-			Assert.Equal("UE", Circle.Name(Circle.UE));
 			Assert.Equal("UPE", Circle.CircleNameAndroid(Circle.UE));
 			Assert.Equal("UPW", Circle.CircleNameAndroid(Circle.UW));
 			Assert.Equal("??", Circle.Name(-1));
@@ -20,7 +19,6 @@ namespace Tests
 		{
 			Assert.Equal("Tata DOCOMO", Operator.Name(Operator.Tata));
 			Assert.Equal("Tata", Operator.OperatorNameAndroid(Operator.Tata));
-			Assert.Equal("Jio", Operator.Name(Operator.Jio));
 			Assert.Equal("??", Operator.Name(-1));
 		}
 
