@@ -19,9 +19,7 @@ namespace CDRLib.Shared
 
 		static CircleOperator()
 		{
-			// 408 is NUM_CIRCLES * NUM_OPERATORS (24 * 17); changing either count needs this size
-			// changed too.
-			circleOperators = new CircleOperator[408];
+			circleOperators = new CircleOperator[CDRLib.Shared.Circle.NUM_CIRCLES * CDRLib.Shared.Operator.NUM_OPERATORS];
 
 			int index = 0;
 			for (int i = 0; i < CDRLib.Shared.Circle.NUM_CIRCLES; i++)
